@@ -238,4 +238,7 @@ namespace Gistiskyrslur_TestConsole.metadata {
             return base.Channel.GetRecordset(AccessKey, WebMethodID, InputParameters, ColumnMetaDataXML);
         }
     }
+    
+    public partial class WebServices : System.Data.DataSet {
+    }
 }
