@@ -9,7 +9,7 @@ using Stubs;
 using Xunit;
 
 // One class, so that its tests, sharing the stand-in's user and reports, run one at a time.
-public class JobTests
+public class ServiceTests
 {
     const string Report = "<Gistiskyrsla/>", Malformed = "<Gistiskyrsla><Gestir></Gistiskyrsla>";
     static readonly string Url = StubServer.Start(new[] { "--urls", "http://127.0.0.1:0" }).Urls.First();
